@@ -37,11 +37,9 @@ namespace ConsoleMenu
             // Both fields start at zero and are overwritten by the two prompts below.
             Operators Ops = new Operators();
             Console.Write("Write the first operator -> ");
-            // The input is parsed as an integer and then widened to float, so decimal input like
-            // "2.5" throws instead of being accepted.
-            Ops.Op1 = int.Parse(Console.ReadLine());
+            Ops.Op1 = float.Parse(Console.ReadLine());
             Console.Write("Write the second operator -> ");
-            Ops.Op2 = int.Parse(Console.ReadLine());
+            Ops.Op2 = float.Parse(Console.ReadLine());
 
             // Lettered entries, so the selection is read as a single character.
             CMenu<Operators, float> OpMenu = new CMenu<Operators, float>(MenuType.letter);
@@ -66,9 +64,9 @@ namespace ConsoleMenu
         {
             Operators Ops = new Operators();
             Console.Write("Write the first operator -> ");
-            Ops.Op1 = int.Parse(Console.ReadLine());
+            Ops.Op1 = float.Parse(Console.ReadLine());
             Console.Write("Write the second operator -> ");
-            Ops.Op2 = int.Parse(Console.ReadLine());
+            Ops.Op2 = float.Parse(Console.ReadLine());
 
             // Numbered entries, yet the choice is still read with Char.Parse, so the digit arrives
             // as a char.
